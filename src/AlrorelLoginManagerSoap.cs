@@ -3,7 +3,6 @@ namespace LoginManager {
     using System;
     using System.ServiceModel;
     using System.CodeDom.Compiler;
-    using System.ServiceModel.Diagnostics;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
