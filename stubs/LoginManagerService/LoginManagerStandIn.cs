@@ -89,6 +89,18 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
         return 0;
     }
 
+    // The company's values that the sign-in answers carry; empty without a company.
+    static void Describe(CompanySettings company, out int companyId, out string dbName, out string dbServer, out string culture, out string providerName, out string connectionString, out string dbOwner)
+    {
+        companyId = company?.Id ?? 0;
+        dbName = company?.DbName ?? "";
+        dbServer = company?.DbServer ?? "";
+        culture = company?.Culture ?? "";
+        providerName = company?.Provider ?? "";
+        connectionString = company?.ConnectionString ?? "";
+        dbOwner = company?.DbOwner ?? "";
+    }
+
     int Check(string userName, string companyName, string password) =>
         SignIn(ref userName, ref companyName, out _, password, null, false);
 
@@ -148,13 +160,9 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
         admin = security = auditing = useKeyedUpdate = transactionUse = useConstParameter = stripTrailingSpaces = false;
         providerId = 0;
         providerDescription = activationDB = "";
-        companyId = company?.Id ?? 0;
-        dbName = company?.DbName ?? "";
-        dbServer = company?.DbServer ?? "";
-        preferredLanguage = applicationLanguage = company?.Culture ?? "";
-        providerName = company?.Provider ?? "";
-        providerCompanyConnectionString = nonProviderCompanyConnectionString = company?.ConnectionString ?? "";
-        dbUser = company?.DbOwner ?? "";
+        Describe(company, out companyId, out dbName, out dbServer, out preferredLanguage, out providerName, out providerCompanyConnectionString, out dbUser);
+        applicationLanguage = preferredLanguage;
+        nonProviderCompanyConnectionString = providerCompanyConnectionString;
         return code;
     }
 
@@ -217,13 +225,9 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
         userDescription = user?.Description ?? "";
         email = user?.EMail ?? "";
         companyName = company?.Name ?? "";
-        companyId = company?.Id ?? 0;
-        dbName = company?.DbName ?? "";
-        dbServer = company?.DbServer ?? "";
-        preferredLanguage = applicationLanguage = company?.Culture ?? "";
-        providerName = company?.Provider ?? "";
-        providerCompanyConnectionString = nonProviderCompanyConnectionString = company?.ConnectionString ?? "";
-        dbUser = company?.DbOwner ?? "";
+        Describe(company, out companyId, out dbName, out dbServer, out preferredLanguage, out providerName, out providerCompanyConnectionString, out dbUser);
+        applicationLanguage = preferredLanguage;
+        nonProviderCompanyConnectionString = providerCompanyConnectionString;
         processName = session?.Process ?? "";
         return session != null;
     }
