@@ -594,7 +594,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public string GetMLUExpiryDate() => "";
 
-    public void StoreMLUChoice(bool userChoseMluInChargeToAlrorel) { }
+    public void StoreMLUChoice(bool userChoice) { }
 
     public bool SaveLicensed(string xml, string name) => false;
 
