@@ -56,8 +56,10 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     CompanySettings Company(int id) => data.Companies.FirstOrDefault(c => c.Id == id);
 
+    static bool Belongs(UserSettings user, CompanySettings company) => user.Companies.Any(c => Same(c, company.Name));
+
     IEnumerable<UserSettings> UsersOf(CompanySettings company) =>
-        company == null ? [] : data.Users.Where(u => u.Companies.Any(c => Same(c, company.Name)));
+        company == null ? [] : data.Users.Where(u => Belongs(u, company));
 
     static string[] Names(IEnumerable<UserSettings> users) => users.Select(u => u.Name).ToArray();
 
@@ -77,7 +79,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
         if (code != 0)
             return code;
         var company = Company(companyName);
-        if (company == null || !user.Companies.Any(c => Same(c, company.Name)))
+        if (company == null || !Belongs(user, company))
             return UnknownCompany;
         userName = user.Name;
         companyName = company.Name;
@@ -346,7 +348,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
     {
         var user = User(loginId);
         var company = Company(companyId);
-        if (!IsValidToken(authenticationToken) || user == null || company == null || !user.Companies.Any(c => Same(c, company.Name)))
+        if (!IsValidToken(authenticationToken) || user == null || company == null || !Belongs(user, company))
             return false;
         user.Companies = user.Companies.Where(c => !Same(c, company.Name)).ToArray();
         return true;
