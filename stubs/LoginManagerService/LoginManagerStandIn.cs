@@ -106,7 +106,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
     int Check(string userName, string companyName, string password) =>
         SignIn(ref userName, ref companyName, out _, password, null, false);
 
-    // 1. Service
+    // Service
 
     public bool IsAlive() => true;
 
@@ -130,7 +130,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public bool SendAccessMail() => false;
 
-    // 2. Sign-in and tokens
+    // Sign-in and tokens
 
     public int LoginCompact(ref string userName, ref string companyName, out string authenticationToken, string password, string askingProcess, bool overWriteLogin) =>
         SignIn(ref userName, ref companyName, out authenticationToken, password, askingProcess, true);
@@ -284,7 +284,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public bool IsServiceAccess(string authenticationToken) => false;
 
-    // 3. Users, companies and roles
+    // Users, companies and roles
 
     public string[] EnumAllUsers() => Names(data.Users);
 
@@ -362,7 +362,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public void DeleteUserInfo() { }
 
-    // 4. Company databases
+    // Company databases
 
     public TbSenderDatabaseInfo[] GetCompanyDatabasesInfo(string authenticationToken) =>
         IsValidToken(authenticationToken)
@@ -414,7 +414,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public DataSynchroDatabaseInfo[] GetDataSynchroDatabasesInfo(string authenticationToken) => [];
 
-    // 5. Balloons
+    // Balloons
 
     void Send(string token, string body, DateTime expiry, int type, string[] recipients, bool historicize, bool immediate, string tag)
     {
@@ -467,7 +467,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
             balloons.TryRemove(balloon.Message.ID, out _);
     }
 
-    // 6. Proxy settings
+    // Proxy settings
 
     public ProxySettings GetProxySettings() => proxy;
 
@@ -475,7 +475,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public int GetProxySupportVersion() => 0;
 
-    // 7. Installation and branding: no brand is set, so the installation's own names stand.
+    // Installation and branding: no brand is set, so the installation's own names stand.
 
     public string GetInstallationVersion(out string productName, out System.DateTime buildDate, out System.DateTime instDate, out int build)
     {
@@ -505,7 +505,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public string GetBrandedProducerName() => data.Installation.Producer;
 
-    // 8. Security light: not enabled.
+    // Security light: not enabled.
 
     public bool IsSecurityLightEnabled() => false;
 
@@ -515,7 +515,7 @@ public class LoginManagerStandIn : AlrorelLoginManagerSoap
 
     public void RefreshSecurityStatus() { }
 
-    // 9. Licence: the licence server always refuses.
+    // Licence: the licence server always refuses.
 
     public bool IsActivated(string application, string functionality) => false;
 
